@@ -65,12 +65,16 @@ public class AVAppLovin : MonoBehaviour {
 		// lastEvent also keeps the upper-cased form.
 		switch (eventID) {
 			case "LOADEDINTER":
-			case "HIDDENINTER":
-				// Both a finished load and a closed interstitial mark the next one as ready.
+				// A finished load marks the next interstitial as ready.
 				interstitialReady = true;
+				break;
+			case "HIDDENINTER":
+				// A closed interstitial is used up, so the next one is preloaded.
+				AppLovin.PreloadInterstitial ();
 				break;
 			case "LOADFAILED":
 				interstitialReady = false;
+				AppLovin.PreloadInterstitial ();
 				break;
 			case "DISPLAYED":
 				break;
@@ -143,6 +147,7 @@ public class AVAppLovin : MonoBehaviour {
 			if (interstitialReady) {
 				if (GUI.Button (new Rect (10, 80+h, 300, 60), "show interstitial")) {
 					AppLovin.ShowInterstitial ();
+					interstitialReady = false;
 				}
 			} else {
 				GUI.Box (new Rect (10, 80+h, 300, 60), "interstitial loading");

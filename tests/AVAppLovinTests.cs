@@ -41,8 +41,11 @@ public class AVAppLovinTests {
 		Assert.True (AVAppLovin.interstitialReady);
 		ads.onAppLovinEventReceived ("loadfailed");
 		Assert.False (AVAppLovin.interstitialReady);
+		ads.onAppLovinEventReceived ("loadedinter");
+		AVAppLovin.showInterstitial (false);
 		ads.onAppLovinEventReceived ("hiddeninter");
-		Assert.True (AVAppLovin.interstitialReady);
+		Assert.False (AVAppLovin.interstitialReady);
+		Assert.Equal ("AppLovin.PreloadInterstitial\nAppLovin.ShowInterstitial\nAppLovin.PreloadInterstitial\n", output.ToString ());
 	}
 
 	[Fact]
