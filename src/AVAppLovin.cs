@@ -146,8 +146,7 @@ public class AVAppLovin : MonoBehaviour {
 
 			if (interstitialReady) {
 				if (GUI.Button (new Rect (10, 80+h, 300, 60), "show interstitial")) {
-					AppLovin.ShowInterstitial ();
-					interstitialReady = false;
+					showInterstitial (false);
 				}
 			} else {
 				GUI.Box (new Rect (10, 80+h, 300, 60), "interstitial loading");
