@@ -128,11 +128,10 @@ public class AVAppLovin : MonoBehaviour {
 
 	void OnGUI () {
 		if (testMode) {
-			GUIStyle gs = GUI.skin.label;
 			int fs = 30;
 			GUI.skin.button.fontSize = fs;
 			GUI.skin.box.fontSize = fs;
-			gs.fontSize = fs;
+			GUI.skin.label.fontSize = fs;
 
 			// The test panel is drawn in the lower half of the screen.
 			float h = Screen.height/2;
