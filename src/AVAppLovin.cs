@@ -78,7 +78,7 @@ public class AVAppLovin : MonoBehaviour {
 				break;
 			case "DISPLAYED":
 				break;
-			case "CLICKED ":
+			case "CLICKED":
 				break;
 			case "VIDEOBEGAN":
 				break;
